@@ -1,0 +1,6 @@
+namespace DeepL.ViewModels.Installer
+{
+    class AssemblyInfo
+    {
+    }
+}
