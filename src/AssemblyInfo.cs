@@ -1,3 +1,8 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Tests")]
+[assembly: InternalsVisibleTo("Example")]
+
 namespace DeepL.ViewModels.Installer
 {
     class AssemblyInfo

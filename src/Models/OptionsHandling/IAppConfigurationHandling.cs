@@ -1,0 +1,11 @@
+using System;
+
+namespace DeepL.Models.OptionsHandling
+{
+    public interface IAppConfigurationHandling
+    {
+        (Version From, Version To) GetAndClearUpdatedVersions();
+
+        void SaveUpdatedVersion(Version from, Version to);
+    }
+}

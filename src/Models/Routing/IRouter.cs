@@ -1,0 +1,7 @@
+namespace DeepL.Models.Routing
+{
+    public interface IRouter
+    {
+        Routes Routes { get; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace DeepL.Models.Statistics.Domain
+{
+    public record UninstalledStatistic;
+}

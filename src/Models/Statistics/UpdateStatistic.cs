@@ -1,0 +1,6 @@
+using System;
+
+namespace DeepL.Models.Statistics.Domain
+{
+    public record UpdateStatistic(Version From, Version To);
+}

@@ -1,0 +1,8 @@
+namespace DeepL.Utilities.Url
+{
+    public enum Authentication
+    {
+        None,
+        Basic
+    }
+}

@@ -1,0 +1,6 @@
+namespace DeepL.Utilities.Url
+{
+    public interface IUrl
+    {
+    }
+}

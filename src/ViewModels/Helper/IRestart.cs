@@ -1,0 +1,7 @@
+namespace DeepL.ViewModels.Helper
+{
+    public interface IRestart
+    {
+        void Restart();
+    }
+}
