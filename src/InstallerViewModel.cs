@@ -63,7 +63,7 @@ namespace DeepL.ViewModels.Installer
             UninstallUrl = router.Routes.FeedbackUrl.AppendQuery(new FeedbackQuery());
 
             (WasUpdatedFromVersion, WasUpdatedToVersion) = this.appConfigurationHandling.GetAndClearUpdatedVersions();
-            if (WasUpdated && WasUpdatedFromVersion != null && WasUpdatedToVersion != null)
+            if (WasUpdated)
             {
                 eventPublisher.Publish(new UpdateStatistic(WasUpdatedFromVersion, WasUpdatedToVersion));
             }
